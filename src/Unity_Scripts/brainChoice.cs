@@ -115,6 +115,7 @@ public class brainChoice : MonoBehaviour {
 
 			//turn this one back on
 			buttons[Brain03chosen].image.sprite = Active[Brain03chosen];
+			Brain03chosen = setIntYes;
 
 			dialogueManager.secondBrain = setIntYes;
 
@@ -126,7 +127,7 @@ public class brainChoice : MonoBehaviour {
 	}
 
 	public void subtract(){//for getting rid of emotional stuff
-		if(brainNum == 2 && justChosen == Brain01chosen){
+		if(brainNum == 2 && setIntYes == Brain01chosen){
 			Debug.Log("I wanna dance");
 		}
 		else if(Brain01chosen < 10 && brainNum == 1){

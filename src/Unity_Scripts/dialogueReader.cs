@@ -8,6 +8,7 @@ public class dialogueReader : MonoBehaviour {
 	public string SceneLoader;
 	private string Outputted;
 	private dialogueAdd DADD;
+	private nameAdd NADD;
 	public poseAdd addPose;
 	public GameObject[] PADD;
 	private int lineNumber;
@@ -25,6 +26,7 @@ public class dialogueReader : MonoBehaviour {
 	void Start () {
 		//Add the dialogue field to this script
 		DADD = FindObjectOfType<dialogueAdd>();
+		NADD = FindObjectOfType<nameAdd>();
 
 		PADD = GameObject.FindGameObjectsWithTag("character");
 
@@ -66,6 +68,7 @@ public class dialogueReader : MonoBehaviour {
 
 			//send the dialogue to the script
 			DADD.dialogueHere = contentYeah;
+			NADD.nameHere = nameYeah;
 			if(nameYeah == charNames[1]){
 				//run the character pose script but on the other character so their sprite colour changes
 				GameObject tempPose = PADD[1];
