@@ -54,6 +54,28 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void ChoosingBothHalvesSetsTheirDialogueAndEndingInEitherOrder(){
+		ToBrain("Anger");
+		Assert.True(ImageOf("Brainhalf01").enabled);
+		Assert.Equal(EmoColor(0), ImageOf("Brainhalf01").color);
+		Assert.Equal("Anger notActive", SpriteOf("Anger"));
+		Assert.True(Pressable("choose"));
+		Assert.Equal("dialogueA", PlayerPrefs.GetString("dialogueChoice"));
+
+		Assert.True(Host.Click("Sadness"));
+		Assert.True(ImageOf("Brainhalf02").enabled);
+		Assert.Equal(EmoColor(1), ImageOf("Brainhalf02").color);
+		Assert.Equal("Sadness notActive", SpriteOf("Sadness"));
+		Assert.Equal("dialogueAS", PlayerPrefs.GetString("dialogueChoice"));
+		Assert.Equal(2, PlayerPrefs.GetInt("endChoice"));
+		Assert.Equal("andSo", PlayerPrefs.GetString("levelToLoad"));
+
+		ToBrain("Sadness", "Anger");
+		Assert.Equal("dialogueAS", PlayerPrefs.GetString("dialogueChoice"));
+		Assert.Equal(2, PlayerPrefs.GetInt("endChoice"));
+	}
+
+	[Fact]
 	public void EachHalfCanBeTakenBackButTheFirstOnlyWhenItIsAlone(){
 		ToBrain("Anger", "Sadness", "Anger");
 		Assert.True(ImageOf("Brainhalf01").enabled);
@@ -85,5 +107,39 @@ public class GameTests {
 		Assert.Equal("Joy Active", SpriteOf("Joy"));
 		Assert.True(Host.Click("Sadness"));
 		Assert.Equal("Sadness notActive", SpriteOf("Sadness"));
+	}
+
+	[Fact]
+	public void ChooseWithOneHalfPlaysItsDialogueAndComesBackWithItSet(){
+		ToBrain("Fear", "choose");
+		Assert.Equal("dialogue", Engine.scene);
+		Assert.Equal("I am scared of what comes next.", TextOf("dialogueText"));
+		PlayDialogue();
+		Assert.Equal("brainChoice", Engine.scene);
+		Assert.True(ImageOf("Brainhalf01").enabled);
+		Assert.Equal(EmoColor(4), ImageOf("Brainhalf01").color);
+		Assert.Equal("Fear notActive", SpriteOf("Fear"));
+		Assert.True(Pressable("choose"));
+	}
+
+	[Fact]
+	public void TheEndingStopsTheMenuMusicAndPlaysTheChosenEndThenTheClosingMusicQuits(){
+		ToBrain("Anger", "Sadness", "choose");
+		PlayDialogue();
+		Assert.Equal("andSo", Engine.scene);
+		Assert.Null(GameObject.FindObjectOfType<musicManager>());
+		Assert.True(Host.Click("next"));
+		Assert.Equal("We made it through the day.", TextOf("dialogueText"));
+		PlayDialogue();
+		Assert.Equal("theEnd", Engine.scene);
+		Assert.NotNull(GameObject.FindObjectOfType<musicManager>());
+		Assert.True(Host.Click("quit"));
+		Assert.Null(GameObject.FindObjectOfType<musicManager>());
+
+		ToBrain("Anger", "Sadness", "choose");
+		PlayerPrefs.SetInt("endChoice", 0);
+		PlayDialogue();
+		Assert.True(Host.Click("next"));
+		Assert.Equal("andSo", Engine.scene);
 	}
 }
