@@ -111,7 +111,7 @@ namespace UnityEngine {
 
 		public static Object Load(string path, Type systemTypeInstance){
 			string file = Path.Combine(folder, path + ".txt");
-			return File.Exists(file) ? new TextAsset { name = Path.GetFileName(path), text = File.ReadAllText(file) } : null;
+			return File.Exists(file) ? new TextAsset { text = File.ReadAllText(file) } : null;
 		}
 
 		public static T[] LoadAll<T>(string path) where T : Object, new() {
