@@ -38,8 +38,7 @@ public class dialogueReader : MonoBehaviour {
 
 		DFile = PlayerPrefs.GetString("dialogueChoice");
 
-		string outputNorm = "dialogue/";
-		Outputted = outputNorm + DFile;
+		Outputted = "dialogue/" + DFile;
 
 		txtloader = (TextAsset)Resources.Load(Outputted, typeof(TextAsset));
 

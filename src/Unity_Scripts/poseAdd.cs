@@ -11,8 +11,7 @@ public class poseAdd : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		myImage = gameObject.GetComponent<Image>();
-		string tempname = name;
-		mySprite = Resources.LoadAll<Sprite>("sprites/" + tempname);
+		mySprite = Resources.LoadAll<Sprite>("sprites/" + name);
 	
 	}
 
