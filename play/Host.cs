@@ -83,10 +83,10 @@ public static class Host {
 			brainChoice choice = Make<brainChoice>("brainChoice");
 			choice.emoColor = emoColors;
 			choice.SceneLoader = "dialogue";
-			choice.buttons = new Button[5];
-			choice.Active = new Sprite[5];
-			choice.notActive = new Sprite[5];
-			for(int i = 0; i < 5; i++){
+			choice.buttons = new Button[emotions.Length];
+			choice.Active = new Sprite[emotions.Length];
+			choice.notActive = new Sprite[emotions.Length];
+			for(int i = 0; i < emotions.Length; i++){
 				brainBtn btn = Make<brainBtn>(emotions[i], typeof(Image), typeof(Button));
 				btn.theInt = btn.myInt = i;
 				clicks[emotions[i]] = btn.btnPress;
